@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class MainMenu : MonoBehaviour
+{
+		/// <summary>
+		/// Application.Quit has no effect inside the Unity editor.
+		/// </summary>
+		public void ExitGame()
+	{
+        Application.Quit();
+	}
+}
