@@ -18,7 +18,21 @@ public class SoundController : MonoBehaviour
     [Header("Sound Effects")]
     public List<AudioClip> soundEffects = new List<AudioClip>();
     /// <summary>
-    /// Not serialized by Unity, so it starts empty regardless of inspector values.
+    /// Not serialized by Unity; Awake fills it from soundEffects, keyed by clip name.
     /// </summary>
     public Dictionary<string, AudioClip> soundDictionary = new Dictionary<string, AudioClip>();
+
+    void Awake()
+    {
+        Instance = this;
+        foreach (var clip in soundEffects) soundDictionary[clip.name] = clip;
+    }
+
+    public void PlayMusic(int track)
+    {
+        musicSource.clip = sceneMusicTracks[track];
+        musicSource.Play();
+    }
+
+    public void PlaySound(string sound) => sfxSource.PlayOneShot(soundDictionary[sound]);
 }

@@ -4,9 +4,14 @@ using UnityEngine.SceneManagement;
 namespace _Scripts
 {
     /// <summary>
-    /// Has no members, so adding it to a scene has no effect.
+    /// Restarts: drops the kept lives and loads the main menu.
     /// </summary>
     public class GameOverController : MonoBehaviour
     {
+        public void RestartGame()
+        {
+            Destroy(LifeController.Instance.gameObject);
+            SceneManager.LoadScene(0);
+        }
     }
 }

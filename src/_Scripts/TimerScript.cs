@@ -16,5 +16,20 @@ namespace _Scripts
         public string triggerOnFinish; 
 
         public GameObject me;  
+
+        void Start() => TimerOn = true;
+
+        void Update()
+        {
+            if (!TimerOn) return;
+            TimeLeft -= Time.deltaTime;
+            TimerTxt.text = ((int)TimeLeft).ToString();
+            if (TimeLeft > 0) return;
+            TimeLeft = 0;
+            TimerOn = false;
+            ((Evt)typeof(Events).GetField(triggerOnFinish).GetValue(null)).Invoke();
+            if (nextTimer != null) nextTimer.SetActive(true);
+            me.SetActive(false);
+        }
     }
 }
