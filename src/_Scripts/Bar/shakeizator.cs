@@ -14,5 +14,16 @@ namespace _Scripts.Bar
         public float minXoffset = 1, minYoffset = 1;
         [Range(2, 4f)]
         public float maxXoffset = 3, maxYoffset = 3;
+
+        float wait;
+
+        void Update()
+        {
+            if ((wait -= Time.deltaTime) > 0) return;
+            wait = repeatRate;
+            transform.localPosition = bc.shaking
+                ? new Vector3(Random.Range(minXoffset, maxXoffset) * (Random.value < 0.5f ? -1 : 1), Random.Range(minYoffset, maxYoffset), 0)
+                : Vector3.zero;
+        }
     }
 }
