@@ -21,7 +21,7 @@ public static class Example
         for (string[] words; (words = Console.ReadLine()?.Split(' ')) != null;)
             if (words[0] != "wait") Engine.Send(Find(words[0]), words[1], int.TryParse(words.Last(), out var number) ? number : words.ElementAtOrDefault(2));
             else for (var i = 0; i < float.Parse(words[1]) * 10 - 0.5; i++) Engine.Frame(0.1f);
-        Console.WriteLine("Lives " + LifeController.Instance.totalLives);
+        Console.WriteLine("Lives " + ((LifeController)Find("Lives")).totalLives);
     }
 
     public static Component Find(string name) => Engine.Objects.Find(gameObject => gameObject.name == name).components[0];
